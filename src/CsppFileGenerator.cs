@@ -205,7 +205,7 @@ public class CsppFileGenerator
 
 
     // Helper method to generate a unique file name
-    private static string GetUniqueFileName(string filePath, string originalFileName)
+    internal static string GetUniqueFileName(string filePath, string originalFileName)
     {
         string fullPath = Path.Combine(filePath, originalFileName);
         if (!File.Exists(fullPath))

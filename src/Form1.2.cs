@@ -23,8 +23,481 @@ namespace 网关
         /// LogBookEntryList - LogBookEntryItem - ErrorCode2Value - Name - Value，不可修改
         /// </summary>
         private const string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_LogBookEntryList_LogBookEntryItem_ErrorCode2Value_Name_TextId_value = "Custom Logbook entry";
+        /// <summary>
+        /// MODBUS_RTU命令列的指令名称
+        /// </summary>
+        private const string g_MB指令_01_Read_Coils = "01 Read Coils";
+        private const string g_MB指令_02_Read_Status = "02 Read Status";
+        private const string g_MB指令_03_Read_Hold_Registers = "03 Read Hold Registers";
+        private const string g_MB指令_04_Read_Input_Registers = "04 Read Input Registers";
+        private const string g_MB指令_05_Write_Coil = "05 Write Coil";
+        private const string g_MB指令_06_Write_Register = "06 Write Register";
+        private const string g_MB指令_15_Write_Coils = "15 Write Coils";
+        private const string g_MB指令_16_Write_Registers = "16 Write Registers";
+        /// <summary>
+        /// COM口模式，[2]为自由协议
+        /// </summary>
+        private string[] 主从模式 = { "主站", "从站", "自由协议" };
+        /// <summary>
+        /// ExternalTextList - Text - TextId，由PN_Text初始化填写
+        /// </summary>
+        private List<string> Text_TextId;
+        /// <summary>
+        /// ExternalTextList - Text - Value，与Text_TextId一一对应
+        /// </summary>
+        private List<string> Text_Value;
+        /// <summary>
+        /// 文件开头的注释
+        /// </summary>
+        private string PNComment解析标记 = "PROFINET GSDML file of the serial gateway";
+        /// <summary>
+        /// schemaLocation的四段，依次相接：命名空间、空格、xsd目录、xsd文件名
+        /// </summary>
+        private string DevicePath = "http://www.profibus.com/GSDML/2003/11/DeviceProfile";
+        private string modulePath_Com1 = " ";
+        private string modulePath_Com2 = "..\\xsd\\";
+        private string Port口厂商信息Name = "GSDML-DeviceProfile-V2.35.xsd";
+        /// <summary>
+        /// COM口参数表的列号
+        /// </summary>
+        private enum 判LT_设定_名称_COM口
+        {
+            _设定 = 6,
+        }
+        /// <summary>
+        /// COM口命令表的列号
+        /// </summary>
+        private enum 启用_起始地址_数量_MB指令_COM口
+        {
+            _启用 = 1,
+            _COM口 = 2,
+            _MB指令 = 4,
+            _起始地址 = 5,
+            _数量 = 6,
+        }
+        /// <summary>
+        /// ProfileHeader - ProfileIdentification
+        /// </summary>
+        private string g_ProfileHeader_ProfileIdentification = "PROFINET Device Profile";
+        /// <summary>
+        /// ProfileHeader - ProfileRevision
+        /// </summary>
+        private string g_ProfileHeader_ProfileRevision = "1.00";
+        /// <summary>
+        /// ProfileHeader - ProfileName
+        /// </summary>
+        private string g_ProfileHeader_ProfileName = "Device Profile for PROFINET Devices";
+        /// <summary>
+        /// ProfileHeader - ProfileSource
+        /// </summary>
+        private string g_ProfileHeader_ProfileSource = "PROFIBUS Nutzerorganisation e. V. (PNO)";
+        /// <summary>
+        /// ProfileHeader - ProfileClassID
+        /// </summary>
+        private string g_ProfileHeader_ProfileClassID = "Device";
+        /// <summary>
+        /// ProfileHeader - ISO15745Reference - ISO15745Part
+        /// </summary>
+        private string g_ProfileHeader_ISO15745Reference_ISO15745Part = "4";
+        /// <summary>
+        /// ProfileHeader - ISO15745Reference - ISO15745Edition
+        /// </summary>
+        private string g_ProfileHeader_ISO15745Reference_ISO15745Edition = "1";
+        /// <summary>
+        /// ProfileHeader - ISO15745Reference - ProfileTechnology
+        /// </summary>
+        private string g_ProfileHeader_ISO15745Reference_ProfileTechnology = "GSDML";
+        /// <summary>
+        /// DeviceIdentity - VendorID
+        /// </summary>
+        private string g_ProfileBody_DeviceIdentity_VendorID = "0x0C5C";
+        /// <summary>
+        /// DeviceIdentity - InfoText_TextId
+        /// </summary>
+        private string g_ProfileBody_DeviceIdentity_InfoText_TextId = "IDT_INFO_Device";
+        /// <summary>
+        /// DeviceIdentity - VendorName_Value
+        /// </summary>
+        private string g_ProfileBody_DeviceIdentity_VendorName_Value = "Prisania";
+        /// <summary>
+        /// DeviceFunction - Family - MainFamily
+        /// </summary>
+        private string g_ProfileBody_DeviceFunction_Family_MainFamily = "Gateway";
+        /// <summary>
+        /// DeviceFunction - Family - ProductFamily
+        /// </summary>
+        private string g_ProfileBody_DeviceFunction_Family_ProductFamily = "Modbus Gateway";
+        /// <summary>
+        /// DeviceAccessPointItem - ID
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_ID = "IDD_1";
+        /// <summary>
+        /// DeviceAccessPointItem - PNIO_Version
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_PNIO_Version = "V2.35";
+        /// <summary>
+        /// DeviceAccessPointItem - PhysicalSlots
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_PhysicalSlots = "0..7";
+        /// <summary>
+        /// DeviceAccessPointItem - ModuleIdentNumber
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_ModuleIdentNumber = "0x00000001";
+        /// <summary>
+        /// DeviceAccessPointItem - MinDeviceInterval
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_MinDeviceInterval = "32";
+        /// <summary>
+        /// DeviceAccessPointItem - DNS_CompatibleName
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_DNS_CompatibleName = "pn-modbus-gateway";
+        /// <summary>
+        /// DeviceAccessPointItem - FixedInSlots
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_FixedInSlots = "0";
+        /// <summary>
+        /// DeviceAccessPointItem - ObjectUUID_LocalIndex
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_ObjectUUID_LocalIndex = "1";
+        /// <summary>
+        /// DeviceAccessPointItem - DeviceAccessSupported
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_DeviceAccessSupported = "false";
+        /// <summary>
+        /// DeviceAccessPointItem - MultipleWriteSupported
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_MultipleWriteSupported = "true";
+        /// <summary>
+        /// DeviceAccessPointItem - CheckDeviceID_Allowed
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_CheckDeviceID_Allowed = "true";
+        /// <summary>
+        /// DeviceAccessPointItem - NameOfStationNotTransferable
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_NameOfStationNotTransferable = "false";
+        /// <summary>
+        /// DeviceAccessPointItem - LLDP_NoD_Supported
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_LLDP_NoD_Supported = "true";
+        /// <summary>
+        /// DeviceAccessPointItem - ResetToFactoryModes
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_ResetToFactoryModes = "1..2";
+        /// <summary>
+        /// DeviceAccessPointItem - ModuleInfo - Name_TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_ModuleInfo_Name_TextId = "IDT_NAME_DAP1";
+        /// <summary>
+        /// DeviceAccessPointItem - ModuleInfo - InfoText_TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_ModuleInfo_InfoText_TextId = "IDT_INFO_DAP1";
+        /// <summary>
+        /// DeviceAccessPointItem - ModuleInfo - VendorName_Value
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_ModuleInfo_VendorName_Value = "Prisania";
+        /// <summary>
+        /// DeviceAccessPointItem - ModuleInfo - OrderNumber_Value
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_ModuleInfo_OrderNumber_Value = "PN Modbus Gateway";
+        /// <summary>
+        /// DeviceAccessPointItem - ModuleInfo - HardwareRelease_Value
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_ModuleInfo_HardwareRelease_Value = "1.0";
+        /// <summary>
+        /// DeviceAccessPointItem - ModuleInfo - SoftwareRelease_Value
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_ModuleInfo_SoftwareRelease_Value = "V1.0.0";
+        /// <summary>
+        /// DeviceAccessPointItem - CertificationInfo - ConformanceClass
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_CertificationInfo_ConformanceClass = "B";
+        /// <summary>
+        /// DeviceAccessPointItem - CertificationInfo - ApplicationClass
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_CertificationInfo_ApplicationClass = "";
+        /// <summary>
+        /// DeviceAccessPointItem - CertificationInfo - NetloadClass
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_CertificationInfo_NetloadClass = "I";
+        /// <summary>
+        /// DeviceAccessPointItem - IOConfigData - MaxInputLength
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_IOConfigData_MaxInputLength = "244";
+        /// <summary>
+        /// DeviceAccessPointItem - IOConfigData - MaxOutputLength
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_IOConfigData_MaxOutputLength = "244";
+        /// <summary>
+        /// UseableModules - ModuleItemRef - ModuleItemTarget
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_UseableModules_ModuleItemRef_ModuleItemTarget = "IDM_MODBUS";
+        /// <summary>
+        /// UseableModules - ModuleItemRef - AllowedInSlots
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_UseableModules_ModuleItemRef_AllowedInSlots = "1..7";
+        /// <summary>
+        /// UseableModules - ModuleItemRef - ModuleItemTarget，后接COM口号
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_UseableModules_ModuleItemRef_ModuleItemTarget_Com = "IDM_COM";
+        /// <summary>
+        /// DeviceAccessPointItem - VirtualSubmoduleList - VirtualSubmoduleItem - ID
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_VirtualSubmoduleList_VirtualSubmoduleItem_ID = "IDS_DAP1";
+        /// <summary>
+        /// DeviceAccessPointItem - VirtualSubmoduleList - VirtualSubmoduleItem - SubmoduleIdentNumber
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_VirtualSubmoduleList_VirtualSubmoduleItem_SubmoduleIdentNumber = "0x00000001";
+        /// <summary>
+        /// DeviceAccessPointItem - VirtualSubmoduleList - VirtualSubmoduleItem - Writeable_IM_Records
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_VirtualSubmoduleList_VirtualSubmoduleItem_Writeable_IM_Records = "1 2 3";
+        /// <summary>
+        /// DeviceAccessPointItem - VirtualSubmoduleList - VirtualSubmoduleItem - MayIssueProcessAlarm
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_VirtualSubmoduleList_VirtualSubmoduleItem_MayIssueProcessAlarm = "false";
+        /// <summary>
+        /// DeviceAccessPointItem - VirtualSubmoduleItem - ModuleInfo - Name_TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_VirtualSubmoduleList_ModuleInfo_Name_TextId = "IDT_NAME_DAP1";
+        /// <summary>
+        /// DeviceAccessPointItem - VirtualSubmoduleItem - ModuleInfo - InfoText_TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_VirtualSubmoduleList_ModuleInfo_InfoText_TextId = "IDT_INFO_DAP1";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - InterfaceSubmoduleItem - ID
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_ID = "IDS_I";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - InterfaceSubmoduleItem - SubmoduleIdentNumber
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_SubmoduleIdentNumber = "0x00008000";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - InterfaceSubmoduleItem - SubslotNumber
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_SubslotNumber = "32768";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - InterfaceSubmoduleItem - TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_TextId = "IDT_NAME_IS";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - InterfaceSubmoduleItem - SupportedRT_Classes
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_SupportedRT_Classes = "RT_CLASS_1";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - InterfaceSubmoduleItem - SupportedProtocols
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_SupportedProtocols = "SNMP;LLDP";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - InterfaceSubmoduleItem - NetworkComponentDiagnosisSupported
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_NetworkComponentDiagnosisSupported = "false";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - InterfaceSubmoduleItem - PTP_BoundarySupported
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_PTP_BoundarySupported = "true";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - InterfaceSubmoduleItem - DCP_BoundarySupported
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_DCP_BoundarySupported = "true";
+        /// <summary>
+        /// InterfaceSubmoduleItem - ApplicationRelations - StartupMode
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_ApplicationRelations_StartupMode = "Advanced";
+        /// <summary>
+        /// InterfaceSubmoduleItem - ApplicationRelations - TimingProperties - SendClock
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_ApplicationRelations_TimingProperties_SendClock = "32";
+        /// <summary>
+        /// InterfaceSubmoduleItem - ApplicationRelations - TimingProperties - ReductionRatio
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_InterfaceSubmoduleItem_ApplicationRelations_TimingProperties_ReductionRatio = "1 2 4 8 16 32 64 128 256 512";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - PortSubmoduleItem - ID
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_PortSubmoduleItem_ID = "IDS_P1";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - PortSubmoduleItem - SubmoduleIdentNumber
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_PortSubmoduleItem_SubmoduleIdentNumber = "0x00008001";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - PortSubmoduleItem - SubslotNumber
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_PortSubmoduleItem_SubslotNumber = "32769";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - PortSubmoduleItem - TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_PortSubmoduleItem_TextId = "IDT_NAME_PS1";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - PortSubmoduleItem - MaxPortRxDelay
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_PortSubmoduleItem_MaxPortRxDelay = "350";
+        /// <summary>
+        /// SystemDefinedSubmoduleList - PortSubmoduleItem - MaxPortTxDelay
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_PortSubmoduleItem_MaxPortTxDelay = "160";
+        /// <summary>
+        /// PortSubmoduleItem - MAUTypeList - MAUTypeItem1_Value
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_PortSubmoduleItem_MAUTypeList_MAUTypeItem1_Value = "16";
+        /// <summary>
+        /// PortSubmoduleItem - MAUTypeList - MAUTypeItem2_Value
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_PortSubmoduleItem_MAUTypeList_MAUTypeItem2_Value = "15";
+        /// <summary>
+        /// PortSubmoduleItem - MAUTypeList - MAUTypeItem3_Value
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_SystemDefinedSubmoduleList_PortSubmoduleItem_MAUTypeList_MAUTypeItem3_Value = "11";
+        /// <summary>
+        /// DeviceAccessPointItem - Graphics - GraphicItemRef - Type
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_Graphics_GraphicItemRef_Type = "DeviceSymbol";
+        /// <summary>
+        /// DeviceAccessPointItem - Graphics - GraphicItemRef - GraphicItemTarget
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_Graphics_GraphicItemRef_GraphicItemTarget = "IDG_1";
+        /// <summary>
+        /// ModuleItem - ID
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ID = "IDM_MODBUS";
+        /// <summary>
+        /// ModuleItem - ModuleIdentNumber
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleIdentNumber = "0x00000030";
+        /// <summary>
+        /// ModuleItem - ModuleInfo - Name_TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleInfo_Name_TextId = "IDT_NAME_MODULE_MODBUS";
+        /// <summary>
+        /// ModuleItem - ModuleInfo - InfoText_TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleInfo_InfoText_TextId = "IDT_INFO_MODULE_MODBUS";
+        /// <summary>
+        /// ModuleItem - ModuleInfo - HardwareRelease_Value
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleInfo_HardwareRelease_Value = "1.0";
+        /// <summary>
+        /// ModuleItem - ModuleInfo - SoftwareRelease_Value
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleInfo_SoftwareRelease_Value = "1.0";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - ID
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_ID = "IDSM_MODBUS";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - SubmoduleIdentNumber
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_SubmoduleIdentNumber = "0x00000130";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - MayIssueProcessAlarm
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_MayIssueProcessAlarm = "false";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - IOData - Input - DataItem - DataType
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Input_DataItem_DataType = "OctetString";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - IOData - Input - DataItem - Length，由数据长度计算赋值
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Input_DataItem_Length;
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - IOData - Input - DataItem - TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Input_DataItem_TextId = "IDT_DATA_INPUT";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - IOData - Input - DataItem - UseAsBits
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Input_DataItem_UseAsBits = "false";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - IOData - Output - DataItem - DataType
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Output_DataItem_DataType = "OctetString";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - IOData - Output - DataItem - Length，由数据长度计算赋值
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Output_DataItem_Length;
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - IOData - Output - DataItem - TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Output_DataItem_TextId = "IDT_DATA_OUTPUT";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - IOData - Output - DataItem - UseAsBits
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Output_DataItem_UseAsBits = "false";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - ModuleInfo - Name_TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_ModuleInfo_Name_TextId = "IDT_NAME_MODULE_MODBUS";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - ModuleInfo - InfoText_TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_ModuleInfo_InfoText_TextId = "IDT_INFO_MODULE_MODBUS";
+        /// <summary>
+        /// ModuleList - 注释，后接COM口号
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_Com = "COM";
+        /// <summary>
+        /// ModuleItem - ModuleIdentNumber，后接COM口号
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleIdentNumber_1 = "0x0000004";
+        /// <summary>
+        /// ModuleItem - ModuleInfo - Name_TextId，后接COM口号
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleInfo_Name_TextId_Com = "TOK_Name_COM";
+        /// <summary>
+        /// ModuleItem - ModuleInfo - InfoText_TextId，后接COM口号
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleInfo_InfoText_TextId_Com = "TOK_InfoText_COM";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - ID，后接130加COM口号
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_ID_Com = "IDSM_COM";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - SubmoduleIdentNumber，后接130加COM口号
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_SubmoduleIdentNumber_Com = "0x00000";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - IOData - Input - DataItem - TextId，接在"COM"与COM口号之后
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Input_DataItem_TextId_Com = "_RX_DATA";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - IOData - Output - DataItem - TextId，接在"COM"与COM口号之后
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Output_DataItem_TextId_Com = "_TX_DATA";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - ModuleInfo - Name_TextId，后接COM口号
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_ModuleInfo_Name_TextId_Com = "TOK_Name_COM";
+        /// <summary>
+        /// ModuleItem - VirtualSubmoduleList - VirtualSubmoduleItem - ModuleInfo - InfoText_TextId，后接COM口号
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_ModuleInfo_InfoText_TextId_Com = "TOK_InfoText_COM";
+        /// <summary>
+        /// LogBookEntryList - LogBookEntryItem - Status
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_LogBookEntryList_LogBookEntryItem_Status = "2130432";
+        /// <summary>
+        /// LogBookEntryList - LogBookEntryItem - ErrorCode2Value - Name - TextId
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_LogBookEntryList_LogBookEntryItem_ErrorCode2Value_Name_TextId = "IDT_CUSTOM_LOGBOOK_1";
+        /// <summary>
+        /// GraphicsList - GraphicItem - ID
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_GraphicsListt_GraphicItem_ID = "IDG_1";
+        /// <summary>
+        /// GraphicsList - GraphicItem - GraphicFile
+        /// </summary>
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_GraphicsListt_GraphicItem_GraphicFile = "GSDML-0C5C-0002-ModbusGateway";
         #endregion
         #region 函数
+        #region GetUniqueFileName
+        /// <summary>
+        /// 路径下不重名的文件名，规则同CsppFileGenerator
+        /// </summary>
+        private string GetUniqueFileName(string 路径, string 文件名)
+        {
+            return CsppFileGenerator.GetUniqueFileName(路径, 文件名);
+        }
+        #endregion
         #region 数据长度计算
         /// <summary>
         /// 数据长度计算

@@ -84,6 +84,12 @@ namespace 网关
 
     #region Modbus协议
     /// <summary>
+    /// Modbus功能码
+    /// </summary>
+    public enum ModbusFunction
+    {
+    }
+    /// <summary>
     /// Modbus RTU数据块
     /// </summary>
     public class ModbusRTUDataFram
