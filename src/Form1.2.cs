@@ -514,7 +514,7 @@ namespace 网关
                 if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._启用].Value == null || this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._启用].Value.ToString() == "") { break; }
                 // The value parsed here is used below as the element count for the command; it
                 // must be a non-negative integer or Convert throws.
-                uint COM口 = Convert.ToUInt32(this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._COM口].Value.ToString());
+                uint COM口 = Convert.ToUInt32(this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._数量].Value.ToString());
                 if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_05_Write_Coil || this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_06_Write_Register || this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_15_Write_Coils || this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_16_Write_Registers)
                 {
                     if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_05_Write_Coil)
