@@ -249,10 +249,10 @@ namespace 网关
             return sb.ToString();
         }
         /// <summary>
-        /// This overload builds its text but returns nothing and writes nothing out, so its result
-        /// is thrown away.
+        /// This overload builds the EDS text from the given objects and returns it; it writes
+        /// nothing out.
         /// </summary>
-        public void GenerateEdsContent(EDSFile edsFile,EDSDevice edsDevice,List<EDSParam> edsParams , List<Assem> assembs)
+        public string GenerateEdsContent(EDSFile edsFile,EDSDevice edsDevice,List<EDSParam> edsParams , List<Assem> assembs)
         {
             string indentLevel1 = new string(' ', 4 * 0);  // 顶级元素缩进（几乎所有键值对）
             string indentLevel2 = new string(' ', 4 * 1);  // 不常用
@@ -278,7 +278,7 @@ namespace 网关
             // ------- [Device] 段落 -------
             sb.AppendLine(indentLevel1 + "[Device]");
             sb.AppendLine(indentLevel3 + "VendCode = " + edsDevice.VendCode + ";");
-            sb.AppendLine(indentLevel3 + "VendCode =  " + edsDevice.VendName + ";");
+            sb.AppendLine(indentLevel3 + "VendName = " + edsDevice.VendName + ";");
             sb.AppendLine(indentLevel3 + "ProdType = " + edsDevice.ProdType + ";");
             sb.AppendLine(indentLevel3 + "ProdTypeStr = " + edsDevice.ProdTypeStr + ";");
             sb.AppendLine(indentLevel3 + "ProdCode = " + edsDevice.ProdCode + ";");
@@ -289,7 +289,7 @@ namespace 网关
 
             // ------- [Device Classification] 段落 -------
             sb.AppendLine(indentLevel1 + "[Device Classification]");
-            sb.AppendLine(indentLevel3 + "Class1 = EtherNetIP");
+            sb.AppendLine(indentLevel3 + "Class1 = EtherNetIP;");
             sb.AppendLine(); // 空行
             
             // ------- [Params] 段落 -------
@@ -297,13 +297,12 @@ namespace 网关
             //根据读模块保存的各个参数变量，拼接出EDS文件下面的内容
             for (int i=0;i< edsParams.Count;i++)
             {
-                // Numbering starts at Param0 here, unlike the other overload, which starts at
-                // Param1.
-                sb.AppendLine(string.Format("{0}Param{1} = {2},\n{3}{4},{5},\n" , indentLevel3, i,
+                // Numbering starts at Param1, as in the other overload.
+                sb.AppendLine(string.Format("{0}Param{1} = {2},\n{3}{4},{5},\n" , indentLevel3, i + 1,
                 edsParams[i].Reserved,indentLevel5, edsParams[i].LinkSize, edsParams[i].LinkPath)+
                 indentLevel5 +edsParams[i].Descriptor+",\n"+
                 indentLevel5 +edsParams[i].DataType+",\n"+
-                indentLevel5 +edsParams[i].DataType+",\n"+
+                indentLevel5 +edsParams[i].DataSize+",\n"+
                 indentLevel5 +edsParams[i].ParameterName+",\n"+
                 indentLevel5 +edsParams[i].UnitsString+",\n"+
                 indentLevel5 +edsParams[i].HelpString+",\n"+
@@ -329,6 +328,7 @@ namespace 网关
                 // Only AssemName is written; the other Assem fields are not used here.
                 sb.AppendLine(indentLevel3+assembs[i].AssemName);
             }
+            return sb.ToString();
         }
     }
 }
