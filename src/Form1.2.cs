@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using thinger.DataConvertLib;
 namespace 网关
@@ -496,6 +497,52 @@ namespace 网关
         private string GetUniqueFileName(string 路径, string 文件名)
         {
             return CsppFileGenerator.GetUniqueFileName(路径, 文件名);
+        }
+        #endregion
+        #region 生成
+        /// <summary>
+        /// 按cmb_DeviceName选中的设备，把描述文件（PROFINET .xml、EtherNet/IP .eds、CC-Link IE Field Basic .cspp）写到当前目录
+        /// </summary>
+        private void Button_生成_Click(object sender, EventArgs e)
+        {
+            string 路径 = Directory.GetCurrentDirectory();
+            string 文件名 = this.textBox_XML名称.Text;
+            UInt16 设备ID = Convert.ToUInt16(this.TB_设备ID.Text);
+            string 文件 = GetUniqueFileName(路径, 文件名 + new[] { ".xml", ".eds", ".cspp" }[this.cmb_DeviceName.SelectedIndex]);
+            if (this.cmb_DeviceName.SelectedIndex == 0)
+            {
+                this.GenerateEtherCATXml_PN(路径, 文件名);
+            }
+            else if (this.cmb_DeviceName.SelectedIndex == 1)
+            {
+                this.数据长度计算();
+                InputParams = new List<Param>();
+                OutputParams = new List<Param>();
+                // 与数据长度计算相同：允许为空的行结束计数；读命令进InputParams，写命令进OutputParams
+                for (short i = 0; i < this.EtherCAT网关_COM口命令表.RowCount - 1; i++)
+                {
+                    DataGridViewRow 行 = this.EtherCAT网关_COM口命令表.Rows[i];
+                    if (行.Cells[(int)启用_起始地址_数量_MB指令_COM口._启用].Value == null || 行.Cells[(int)启用_起始地址_数量_MB指令_COM口._启用].Value.ToString() == "") { break; }
+                    string 指令 = 行.Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString();
+                    Param 参数 = new Param { ValueLenth = Convert.ToUInt32(行.Cells[(int)启用_起始地址_数量_MB指令_COM口._数量].Value.ToString()), ParamDescription = Convert.ToString(行.Cells[this.RTU名称.Index].Value) };
+                    if (指令 == g_MB指令_01_Read_Coils || 指令 == g_MB指令_02_Read_Status || 指令 == g_MB指令_03_Read_Hold_Registers || 指令 == g_MB指令_04_Read_Input_Registers)
+                    {
+                        InputParams.Add(参数);
+                    }
+                    else if (指令 == g_MB指令_05_Write_Coil || 指令 == g_MB指令_06_Write_Register || 指令 == g_MB指令_15_Write_Coils || 指令 == g_MB指令_16_Write_Registers)
+                    {
+                        OutputParams.Add(参数);
+                    }
+                }
+                File.WriteAllText(文件, new EdsFileGenerator().GenerateEdsContent(设备ID, this.cmb_DeviceName.Text, InputParams, OutputParams,
+                    g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Input_DataItem_Length,
+                    g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Output_DataItem_Length));
+            }
+            else
+            {
+                new CsppFileGenerator().GenerateCsppFile(路径, 文件名, 设备ID, this.cmb_DeviceName.Text);
+            }
+            this.textBox_信息提示3.Text = "已生成 " + Path.GetFileName(文件) + "，目录：" + 路径;
         }
         #endregion
         #region 数据长度计算

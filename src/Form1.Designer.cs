@@ -459,6 +459,12 @@ namespace 网关
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(60, 20);
             this.label9.Text = "设备名称";
+            this.cmb_DeviceName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_DeviceName.Items.AddRange(new object[] {
+            "PROFINET Modbus Gateway",
+            "EtherNet/IP Modbus Gateway",
+            "CC-Link IEFB Modbus Gateway"});
+            this.cmb_DeviceName.SelectedIndex = 0;
             this.cmb_DeviceName.Location = new System.Drawing.Point(500, 519);
             this.cmb_DeviceName.Name = "cmb_DeviceName";
             this.cmb_DeviceName.Size = new System.Drawing.Size(200, 20);
@@ -466,6 +472,7 @@ namespace 网关
             this.Button_生成.Name = "Button_生成";
             this.Button_生成.Size = new System.Drawing.Size(90, 25);
             this.Button_生成.Text = "生成";
+            this.Button_生成.Click += new System.EventHandler(this.Button_生成_Click);
             this.textBox_信息提示3.Location = new System.Drawing.Point(6, 550);
             this.textBox_信息提示3.Multiline = true;
             this.textBox_信息提示3.Name = "textBox_信息提示3";
