@@ -507,7 +507,12 @@ namespace 网关
         {
             string 路径 = Directory.GetCurrentDirectory();
             string 文件名 = this.textBox_XML名称.Text;
-            UInt16 设备ID = Convert.ToUInt16(this.TB_设备ID.Text);
+            UInt16 设备ID = 0;
+            if (this.cmb_DeviceName.SelectedIndex != 0 && !UInt16.TryParse(this.TB_设备ID.Text, out 设备ID))
+            {
+                this.textBox_信息提示3.Text = "设备ID须为0到65535的数字，未生成文件";
+                return;
+            }
             string 文件 = GetUniqueFileName(路径, 文件名 + new[] { ".xml", ".eds", ".cspp" }[this.cmb_DeviceName.SelectedIndex]);
             if (this.cmb_DeviceName.SelectedIndex == 0)
             {

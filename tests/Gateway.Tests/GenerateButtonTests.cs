@@ -104,9 +104,19 @@ namespace 网关.Tests
         public void PROFINET点击写出XML()
         {
             string 提示;
-            string 目录 = 点生成(0, "1", 窗口 => { }, out 提示);
+            string 目录 = 点生成(0, "", 窗口 => { }, out 提示);
             Assert.True(File.Exists(Path.Combine(目录, "gw.xml")));
             Assert.Contains("gw.xml", 提示);
+            Directory.Delete(目录, true);
+        }
+
+        [Fact]
+        public void EtherNetIP设备ID为空时不生成并提示()
+        {
+            string 提示;
+            string 目录 = 点生成(1, "", 窗口 => { }, out 提示);
+            Assert.Empty(Directory.GetFiles(目录, "*.eds"));
+            Assert.Contains("设备ID须为0到65535的数字", 提示);
             Directory.Delete(目录, true);
         }
     }
