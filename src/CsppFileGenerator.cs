@@ -34,15 +34,15 @@ public class CsppFileGenerator
             , new XElement(ns + "item", "cclinkiefb adapter")));
 
         XElement fileInfoSection = new XElement(ns + "fileInfo", new XAttribute("label", "FileInformation"));
-        // The "d" and "T" formats follow the current thread culture. The same moment can therefore
-        // be written differently on different machines, and its length is not fixed by the
-        // declared STRING size.
+        // The "d" format follows the current thread culture, so the same day can be written
+        // differently on different machines. The time is always the 24-hour HH:mm:ss, which fits
+        // the declared STRING(8).
         AddFileInfoMember(fileInfoSection, ns, "fileInfoMember", "CreateDate", "CreateDate", "COMMON", "CreateDate", "STRING(10)", $@"{DateTime.Now:d}");
         // Each member reads DateTime.Now separately, so the date and time values can disagree if
         // the clock crosses midnight between these calls.
-        AddFileInfoMember(fileInfoSection, ns, "fileInfoMember", "CreateTime", "CreateTime", "COMMON", "CreateTime", "STRING(8)", $@"{DateTime.Now:T}");
+        AddFileInfoMember(fileInfoSection, ns, "fileInfoMember", "CreateTime", "CreateTime", "COMMON", "CreateTime", "STRING(8)", $@"{DateTime.Now:HH\:mm\:ss}");
         AddFileInfoMember(fileInfoSection, ns, "fileInfoMember", "ModDate", "ModDate", "COMMON", "ModDate", "STRING(10)", $@"{DateTime.Now:d}");
-        AddFileInfoMember(fileInfoSection, ns, "fileInfoMember", "ModTime", "ModTime", "COMMON", "ModTime", "STRING(8)", $@"{DateTime.Now:T}");
+        AddFileInfoMember(fileInfoSection, ns, "fileInfoMember", "ModTime", "ModTime", "COMMON", "ModTime", "STRING(8)", $@"{DateTime.Now:HH\:mm\:ss}");
         AddFileInfoMember(fileInfoSection, ns, "fileInfoMember", "Language", "Language", "COMMON", "Language", "STRING(12)", "en");
         AddFileInfoMember(fileInfoSection, ns, "fileInfoMember", "FileVersion", "FileVersion", "COMMON", "FileVersion", "STRING(32)", "1.0");
         AddFileInfoMember(fileInfoSection, ns, "fileInfoMember", "CCLinkFamilyProfileVersion", "CCLinkFamilyProfileVersion", "COMMON", "CSP+ specification version", "STRING(32)", "2.2");
@@ -151,14 +151,14 @@ public class CsppFileGenerator
             XElement commIfInputSection = new XElement(ns + "commIfInput", new XAttribute("label", $"CommIfInput_{i}Stations"));
             // The register names are built from the loop index in hex without padding: j = 10
             // gives "RXA" and j = 63 gives "RX3F". Readers of the file see exactly these names.
-            for (int j = 0; j < 64; j++)
+            for (int j = 0; j < 64 * i; j++)
             {
                
                 AddCommIfInputMember(commIfInputSection, ns, "commIfInputMember", "RX" + ToHexUpper(j) + "_val", "RX" + ToHexUpper(j) + "_val", "REMOTE IN", "RX" + ToHexUpper(j), "BOOL", "RF", "RX" + ToHexUpper(j));
             }
             // Word registers follow the bit inputs inside the same commIfInput element, so all
             // bits come before all words.
-            for (int j = 0; j < 32; j++)
+            for (int j = 0; j < 32 * i; j++)
             {
                 
                 AddCommIfInputMember(commIfInputSection, ns, "commIfInputMember", "RWr" + ToHexUpper(j) + "_val", "RWr" + ToHexUpper(j) + "_val", "REMOTE REGISTER", "RWr" + ToHexUpper(j), "WORD", "RF", "RWr" + ToHexUpper(j));
@@ -168,14 +168,14 @@ public class CsppFileGenerator
             // Output member element for commIfSection
             XElement commIfOutputSection = new XElement(ns + "commIfOutput", new XAttribute("label", $"CommIfOutput_{i}Stations"));
          
-            // Outputs mirror the inputs: 64 BOOL RY members, then 32 WORD RWw members, all with
-            // "RF" access.
-            for (int j = 0; j < 64; j++)
+            // Outputs mirror the inputs: 64 * i BOOL RY members, then 32 * i WORD RWw members, all
+            // with "RF" access.
+            for (int j = 0; j < 64 * i; j++)
             {
 
                 AddCommIfOutputMember(commIfOutputSection, ns, "commIfOutputMember", "RY" + ToHexUpper(j) + "_val", "RY" + ToHexUpper(j) + "_val", "REMOTE OUT", "RY" + ToHexUpper(j), "BOOL", "RF", "RY" + ToHexUpper(j));
             }
-            for (int j = 0; j < 32; j++)
+            for (int j = 0; j < 32 * i; j++)
             {
                 
                 AddCommIfOutputMember(commIfOutputSection, ns, "commIfOutputMember", "RWw" + ToHexUpper(j) + "_val", "RWw" + ToHexUpper(j) + "_val", "REMOTE REGISTER", "RWw" + ToHexUpper(j), "WORD", "RF", "RWw" + ToHexUpper(j));

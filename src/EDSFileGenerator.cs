@@ -30,10 +30,10 @@ namespace 网关
             // ------- [File] 段落 -------
             sb.AppendLine(indentLevel1 + "[File]");
             sb.AppendLine(indentLevel3 + "DescText = \"EDS-File for EtherNet/IP GateWay\";");
-            sb.AppendLine(indentLevel3 + "CreateDate = " + System.DateTime.Now.ToString("dd-MM-yyyy") + ";");
-            sb.AppendLine(indentLevel3 + string.Format("CreateTime = {0:T};", DateTime.Now));
-            sb.AppendLine(indentLevel3 + "ModDate = " + System.DateTime.Now.ToString("dd-MM-yyyy") + ";");
-            sb.AppendLine(indentLevel3 + string.Format("ModTime = {0:T};", DateTime.Now));
+            sb.AppendLine(indentLevel3 + "CreateDate = " + System.DateTime.Now.ToString("MM-dd-yyyy") + ";");
+            sb.AppendLine(indentLevel3 + string.Format("CreateTime = {0:HH\\:mm\\:ss};", DateTime.Now));
+            sb.AppendLine(indentLevel3 + "ModDate = " + System.DateTime.Now.ToString("MM-dd-yyyy") + ";");
+            sb.AppendLine(indentLevel3 + string.Format("ModTime = {0:HH\\:mm\\:ss};", DateTime.Now));
             sb.AppendLine(indentLevel3 + "Revision = 1.00;");
             sb.AppendLine(indentLevel3 + "HomeURL = \"www.prisania.com\";");
             sb.AppendLine(); // 空行

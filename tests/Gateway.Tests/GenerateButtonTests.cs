@@ -54,6 +54,7 @@ namespace 网关.Tests
             Assert.Contains("gw.eds", 提示);
             Assert.Contains(目录, 提示);
             Assert.Contains("ProdCode = 7;", 文本);
+            Assert.Contains("CreateDate = " + DateTime.Now.ToString("MM-dd-yyyy") + ";", 文本);
             Assert.Contains("ProdName = \"EtherNet/IP Modbus Gateway\";", 文本);
             Assert.Contains("Param1 = 0, ,, 0x0010, 0xC7, 8, \"Produced Data\", \"\", \"温度\",", 文本);
             Assert.Contains("Param2 = 0, ,, 0x0010, 0xC7, 10, \"Produced Data\", \"\", \"状态\",", 文本);
@@ -91,11 +92,16 @@ namespace 网关.Tests
             Assert.Equal("CC-Link IEFB Modbus Gateway", 数据(产品.Elements().Single(e => (string)e.Attribute("label") == "DeviceModel")));
             Assert.Equal("CC-Link IEFB Modbus Gateway", (string)根.Element(p + "file").Attribute("label"));
             Assert.Equal(4, 根.Elements(p + "commIf").Count());
+            int 站数 = 0;
             foreach (XElement 站 in 根.Elements(p + "commIf"))
             {
+                站数++;
                 XElement 输入 = 站.Element(p + "commIfInput");
-                Assert.Equal(64, 输入.Elements().Count(e => ((string)e.Attribute("label")).StartsWith("RX")));
-                Assert.Equal(32, 输入.Elements().Count(e => ((string)e.Attribute("label")).StartsWith("RWr")));
+                XElement 输出 = 站.Element(p + "commIfOutput");
+                Assert.Equal(64 * 站数, 输入.Elements().Count(e => ((string)e.Attribute("label")).StartsWith("RX")));
+                Assert.Equal(32 * 站数, 输入.Elements().Count(e => ((string)e.Attribute("label")).StartsWith("RWr")));
+                Assert.Equal(64 * 站数, 输出.Elements().Count(e => ((string)e.Attribute("label")).StartsWith("RY")));
+                Assert.Equal(32 * 站数, 输出.Elements().Count(e => ((string)e.Attribute("label")).StartsWith("RWw")));
             }
             Directory.Delete(目录, true);
         }
