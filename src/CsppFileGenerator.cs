@@ -231,41 +231,41 @@ public class CsppFileGenerator
     /// This and the three helpers below are identical wrappers. They differ only in name, and the
     /// section each one fills is set by the parent the caller passes.
     /// </summary>
-    private static void AddFileInfoMember(XElement parent, XNamespace ns, string memberName, string label, string labe2, string category, string name, string datatype, string data)
+    private static void AddFileInfoMember(XElement parent, XNamespace ns, string memberName, string label, string label2, string category, string name, string datatype, string data)
     {
-        parent.Add(CreateMemberElement(ns, memberName, label, labe2, category, name, datatype, data));
+        parent.Add(CreateMemberElement(ns, memberName, label, label2, category, name, datatype, data));
     }
 
-    private static void AddDeviceInfoMember(XElement parent, XNamespace ns, string memberName, string label, string labe2, string category, string name, string datatype, string data)
+    private static void AddDeviceInfoMember(XElement parent, XNamespace ns, string memberName, string label, string label2, string category, string name, string datatype, string data)
     {
-        parent.Add(CreateMemberElement(ns, memberName, label, labe2, category, name, datatype, data));
+        parent.Add(CreateMemberElement(ns, memberName, label, label2, category, name, datatype, data));
     }
 
-    private static void AddBlockInfoMember(XElement parent, XNamespace ns, string memberName, string label, string labe2, string category, string name, string datatype, string data)
+    private static void AddBlockInfoMember(XElement parent, XNamespace ns, string memberName, string label, string label2, string category, string name, string datatype, string data)
     {
-        parent.Add(CreateMemberElement(ns, memberName, label, labe2, category, name, datatype, data));
+        parent.Add(CreateMemberElement(ns, memberName, label, label2, category, name, datatype, data));
     }
 
-    private static void AddCommIfInfoMember(XElement parent, XNamespace ns, string memberName, string label, string labe2, string category, string name, string datatype, string data)
+    private static void AddCommIfInfoMember(XElement parent, XNamespace ns, string memberName, string label, string label2, string category, string name, string datatype, string data)
     {
-        parent.Add(CreateMemberElement(ns, memberName, label, labe2, category, name, datatype, data));
+        parent.Add(CreateMemberElement(ns, memberName, label, label2, category, name, datatype, data));
     }
 
     /// <summary>
     /// Input members carry no data value. Instead they get access and assign items after the
     /// datatype, and the assign item names the register that the member maps to.
     /// </summary>
-    private static void AddCommIfInputMember(XElement parent, XNamespace ns, string memberName, string label, string labe2, string category, string name, string datatype, string access, string assign)
+    private static void AddCommIfInputMember(XElement parent, XNamespace ns, string memberName, string label, string label2, string category, string name, string datatype, string access, string assign)
     {
-        XElement member = CreateMemberElement(ns, memberName, label, labe2, category, name, datatype);
+        XElement member = CreateMemberElement(ns, memberName, label, label2, category, name, datatype);
         member.Add(new XElement(ns + "access", new XElement(ns + "item", access)),
                    new XElement(ns + "assign", new XElement(ns + "item", assign)));
         parent.Add(member);
     }
 
-    private static void AddCommIfOutputMember(XElement parent, XNamespace ns, string memberName, string label, string labe2, string category, string name, string datatype, string access, string assign)
+    private static void AddCommIfOutputMember(XElement parent, XNamespace ns, string memberName, string label, string label2, string category, string name, string datatype, string access, string assign)
     {
-        XElement member = CreateMemberElement(ns, memberName, label, labe2, category, name, datatype);
+        XElement member = CreateMemberElement(ns, memberName, label, label2, category, name, datatype);
         member.Add(new XElement(ns + "access", new XElement(ns + "item", access)),
                    new XElement(ns + "assign", new XElement(ns + "item", assign)));
         parent.Add(member);
@@ -275,10 +275,10 @@ public class CsppFileGenerator
     /// Child order is fixed: label2, category, name, datatype, then optional data. A null data
     /// leaves out the data element entirely, while an empty string still writes an empty item.
     /// </summary>
-    private static XElement CreateMemberElement(XNamespace ns, string memberName, string label, string labe2, string category, string name, string datatype, string data = null)
+    private static XElement CreateMemberElement(XNamespace ns, string memberName, string label, string label2, string category, string name, string datatype, string data = null)
     {
         XElement member = new XElement(ns + memberName, new XAttribute("label", label),
-            new XElement(ns + "label2", new XElement(ns + "item", labe2)),
+            new XElement(ns + "label2", new XElement(ns + "item", label2)),
             new XElement(ns + "category", new XElement(ns + "item", category)),
             new XElement(ns + "name", new XElement(ns + "item", name)),
             new XElement(ns + "datatype", new XElement(ns + "item", datatype)));

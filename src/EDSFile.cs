@@ -255,7 +255,7 @@ namespace 网关
         /// <summary>
         /// 参数长度
         /// </summary>
-        public UInt32 ValueLenth { get; set; }
+        public UInt32 ValueLength { get; set; }
         /// <summary>
         /// 参数描述
         /// </summary>

@@ -59,10 +59,10 @@ namespace 网关
             sb.AppendLine(indentLevel1 + "[Params]");
             for(int i=0;i< InputParams.Count;i++)
             {
-                // Inputs become Param1..ParamN; ValueLenth is doubled here, so a ValueLenth of 3
+                // Inputs become Param1..ParamN; ValueLength is doubled here, so a ValueLength of 3
                 // gives a data size of 6 bytes, and the descriptor is 0x0010.
                 sb.AppendLine(string.Format("{0}Param{1} = \n{2}0,\n{3},,\n{4}0x0010,\n{5}0xC7,\n{6}{7},",
-                indentLevel3, i+1, indentLevel5, indentLevel5, indentLevel5, indentLevel5, indentLevel5, InputParams[i].ValueLenth * 2) + "\n" +//Reserved LinkPath Descriptor DataType ValueLenth
+                indentLevel3, i+1, indentLevel5, indentLevel5, indentLevel5, indentLevel5, indentLevel5, InputParams[i].ValueLength * 2) + "\n" +//Reserved LinkPath Descriptor DataType ValueLength
                  indentLevel5 + "\"Produced Data\",\n" + indentLevel5 + "\"\",\n" +//LinkSize DataSize
                  indentLevel5 + "\"" + InputParams[i].ParamDescription + "\",\n" + indentLevel5 + "0,255,0,\n" +//ParamDescription MinValue MaxValue DefaultValue
                  indentLevel5 + ",,,,\n" + indentLevel5 + ",,,,\n" + indentLevel5 + "0;");//notUsed
@@ -73,7 +73,7 @@ namespace 网关
                 // Output numbering continues after the inputs, so with 4 inputs the first output
                 // is Param5; the Assem100 list relies on this same offset.
                 sb.AppendLine(string.Format("{0}Param{1} = \n{2}0,\n{3},,\n{4}0x0000,\n{5}0xC7,\n{6}{7},",
-                indentLevel3, InputParams.Count+i + 1, indentLevel5, indentLevel5, indentLevel5, indentLevel5, indentLevel5, OutputParams[i].ValueLenth * 2) + "\n" +//Reserved LinkPath Descriptor DataType ValueLenth
+                indentLevel3, InputParams.Count+i + 1, indentLevel5, indentLevel5, indentLevel5, indentLevel5, indentLevel5, OutputParams[i].ValueLength * 2) + "\n" +//Reserved LinkPath Descriptor DataType ValueLength
                  indentLevel5 + "\"Consumed Data\",\n" + indentLevel5 + "\"\",\n" +//LinkSize DataSize
                  indentLevel5 + "\"" + OutputParams[i].ParamDescription + "\",\n" + indentLevel5 + "0,255,0,\n" +//ParamDescription MinValue MaxValue DefaultValue
                  indentLevel5 + ",,,,\n" + indentLevel5 + ",,,,\n" + indentLevel5 + "0;");//notUsed
@@ -97,13 +97,13 @@ namespace 网关
                     // semicolon is appended directly after it.
                     if (i == InputParams.Count - 1)
                     {
-                        // Member size is ValueLenth * 16 bits, which equals the doubled byte size:
-                        // ValueLenth 3 gives 48 bits, or 6 bytes.
-                        Assem101_Content += string.Format("\n{0}{1},Param{2}", indentLevel5,InputParams[i].ValueLenth*16, i + 1);
+                        // Member size is ValueLength * 16 bits, which equals the doubled byte size:
+                        // ValueLength 3 gives 48 bits, or 6 bytes.
+                        Assem101_Content += string.Format("\n{0}{1},Param{2}", indentLevel5,InputParams[i].ValueLength*16, i + 1);
                     }
                     else
                     {
-                        Assem101_Content += string.Format("\n{0}{1},Param{2},", indentLevel5, InputParams[i].ValueLenth * 16, i + 1);
+                        Assem101_Content += string.Format("\n{0}{1},Param{2},", indentLevel5, InputParams[i].ValueLength * 16, i + 1);
                     }
                 }
             }
@@ -117,11 +117,11 @@ namespace 网关
                     {
                         // The ParamN offset by InputParams.Count must match the numbering in the
                         // output loop, or Assem100 points at input params.
-                        Assem100_Content += string.Format("\n{0}{1},Param{2}", indentLevel5,OutputParams[i].ValueLenth*16, InputParams.Count+i + 1);
+                        Assem100_Content += string.Format("\n{0}{1},Param{2}", indentLevel5,OutputParams[i].ValueLength*16, InputParams.Count+i + 1);
                     }
                     else
                     {
-                        Assem100_Content += string.Format("\n{0}{1},Param{2},", indentLevel5,OutputParams[i].ValueLenth*16, InputParams.Count + i + 1);
+                        Assem100_Content += string.Format("\n{0}{1},Param{2},", indentLevel5,OutputParams[i].ValueLength*16, InputParams.Count + i + 1);
                     }
                 }
             }

@@ -54,10 +54,10 @@ namespace 网关
         /// <summary>
         /// schemaLocation的四段，依次相接：命名空间、空格、xsd目录、xsd文件名
         /// </summary>
-        private string DevicePath = "http://www.profibus.com/GSDML/2003/11/DeviceProfile";
-        private string modulePath_Com1 = " ";
-        private string modulePath_Com2 = "..\\xsd\\";
-        private string Port口厂商信息Name = "GSDML-DeviceProfile-V2.35.xsd";
+        private string g_SchemaLocation_Namespace = "http://www.profibus.com/GSDML/2003/11/DeviceProfile";
+        private string g_SchemaLocation_Separator = " ";
+        private string g_SchemaLocation_XsdFolder = "..\\xsd\\";
+        private string g_SchemaLocation_XsdFile = "GSDML-DeviceProfile-V2.35.xsd";
         /// <summary>
         /// COM口参数表的列号
         /// </summary>
@@ -439,7 +439,7 @@ namespace 网关
         /// <summary>
         /// ModuleItem - ModuleIdentNumber，后接COM口号
         /// </summary>
-        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleIdentNumber_1 = "0x0000004";
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleIdentNumber_Com = "0x0000004";
         /// <summary>
         /// ModuleItem - ModuleInfo - Name_TextId，后接COM口号
         /// </summary>
@@ -483,11 +483,11 @@ namespace 网关
         /// <summary>
         /// GraphicsList - GraphicItem - ID
         /// </summary>
-        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_GraphicsListt_GraphicItem_ID = "IDG_1";
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_GraphicsList_GraphicItem_ID = "IDG_1";
         /// <summary>
         /// GraphicsList - GraphicItem - GraphicFile
         /// </summary>
-        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_GraphicsListt_GraphicItem_GraphicFile = "GSDML-0C5C-0002-ModbusGateway";
+        private string g_ProfileBody_ApplicationProcess_DeviceAccessPointList_GraphicsList_GraphicItem_GraphicFile = "GSDML-0C5C-0002-ModbusGateway";
         #endregion
         #region 函数
         #region GetUniqueFileName
@@ -529,7 +529,7 @@ namespace 网关
                     DataGridViewRow 行 = this.EtherCAT网关_COM口命令表.Rows[i];
                     if (行.Cells[(int)启用_起始地址_数量_MB指令_COM口._启用].Value == null || 行.Cells[(int)启用_起始地址_数量_MB指令_COM口._启用].Value.ToString() == "") { break; }
                     string 指令 = 行.Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString();
-                    Param 参数 = new Param { ValueLenth = Convert.ToUInt32(行.Cells[(int)启用_起始地址_数量_MB指令_COM口._数量].Value.ToString()), ParamDescription = Convert.ToString(行.Cells[this.RTU名称.Index].Value) };
+                    Param 参数 = new Param { ValueLength = Convert.ToUInt32(行.Cells[(int)启用_起始地址_数量_MB指令_COM口._数量].Value.ToString()), ParamDescription = Convert.ToString(行.Cells[this.RTU名称.Index].Value) };
                     if (指令 == g_MB指令_01_Read_Coils || 指令 == g_MB指令_02_Read_Status || 指令 == g_MB指令_03_Read_Hold_Registers || 指令 == g_MB指令_04_Read_Input_Registers)
                     {
                         InputParams.Add(参数);
@@ -566,7 +566,7 @@ namespace 网关
                 if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._启用].Value == null || this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._启用].Value.ToString() == "") { break; }
                 // The value parsed here is used below as the element count for the command; it
                 // must be a non-negative integer or Convert throws.
-                uint COM口 = Convert.ToUInt32(this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._数量].Value.ToString());
+                uint 个数 = Convert.ToUInt32(this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._数量].Value.ToString());
                 if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_05_Write_Coil || this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_06_Write_Register || this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_15_Write_Coils || this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_16_Write_Registers)
                 {
                     if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_05_Write_Coil)
@@ -584,15 +584,15 @@ namespace 网关
                     {
                         // Coil count packed 8 per byte, rounded up: 10 coils gives 10/8 = 1 plus 1
                         // for the remainder, so 2 bytes; 16 coils gives exactly 2.
-                        uint num1 = COM口 / 8;
-                        int num2 = (COM口 % 8) == 0 ? 0 : 1;
+                        uint num1 = 个数 / 8;
+                        int num2 = (个数 % 8) == 0 ? 0 : 1;
                         write_byte_length += Convert.ToUInt32(num1 + num2);
                     }
                     else if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_16_Write_Registers)
                     {
                         // Each register is 16 bits, so the count is doubled: 5 registers add 10
                         // bytes.
-                        write_byte_length += 2 * COM口;
+                        write_byte_length += 2 * 个数;
                     }
                 }
                 // Write and read commands are checked separately, so each row adds to exactly one
@@ -603,24 +603,24 @@ namespace 网关
                     {                        
                         // Read coils and read status (below) use the same round-up-to-bytes rule
                         // as the multi-coil write.
-                        uint num1 = COM口 / 8;
-                        int num2 = (COM口 % 8) == 0 ? 0 : 1;
+                        uint num1 = 个数 / 8;
+                        int num2 = (个数 % 8) == 0 ? 0 : 1;
                         read_byte_length += Convert.ToUInt32(num1 + num2);
                     }
                     else if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_02_Read_Status)
                     {
-                        uint num1 = COM口 / 8;
-                        int num2 = (COM口 % 8) == 0 ? 0 : 1;
+                        uint num1 = 个数 / 8;
+                        int num2 = (个数 % 8) == 0 ? 0 : 1;
                         read_byte_length += Convert.ToUInt32(num1 + num2);
                     }
                     else if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_03_Read_Hold_Registers)
                     {
                         // Function 03 and 04 reads both cost 2 bytes per register.
-                        read_byte_length += 2 * COM口;
+                        read_byte_length += 2 * 个数;
                     }
                     else if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_04_Read_Input_Registers)
                     {
-                        read_byte_length += 2 * COM口;
+                        read_byte_length += 2 * 个数;
                     }
                 }
             }

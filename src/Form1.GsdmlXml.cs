@@ -31,16 +31,16 @@ namespace 网关
 			// xmlns attribute on the next line.
 			XmlElement xmlElement = xmlDocument.CreateElement(string.Empty, "ISO15745Profile", string.Empty);
 			xmlElement.SetAttribute("xmlns", "http://www.profibus.com/GSDML/2003/11/DeviceProfile");
-			string value = "http://www.w3.org/2001/XMLSchema-instance";
+			string xsi命名空间 = "http://www.w3.org/2001/XMLSchema-instance";
 			// Four strings are joined with nothing added between them. Any separators the
 			// schemaLocation list needs must already be inside these fields.
-			string value2 = this.DevicePath + this.modulePath_Com1 + this.modulePath_Com2 + this.Port口厂商信息Name;
-			xmlElement.SetAttribute("xmlns:xsi", value);
+			string schemaLocation = this.g_SchemaLocation_Namespace + this.g_SchemaLocation_Separator + this.g_SchemaLocation_XsdFolder + this.g_SchemaLocation_XsdFile;
+			xmlElement.SetAttribute("xmlns:xsi", xsi命名空间);
 			// Arguments are local name, namespace URI, value. The XMLSchema-instance URI is
-			// therefore the namespace, and value2 becomes the attribute text. Because xmlns:xsi is
-			// declared on the same element with that URI, the attribute is written with the xsi
-			// prefix.
-			xmlElement.SetAttribute("schemaLocation", value, value2);
+			// therefore the namespace, and schemaLocation becomes the attribute text. Because
+			// xmlns:xsi is declared on the same element with that URI, the attribute is written
+			// with the xsi prefix.
+			xmlElement.SetAttribute("schemaLocation", xsi命名空间, schemaLocation);
 			// The comment is appended before ProfileHeader, so it is the first child of the root.
 			// Children are written in the order they are appended.
 			XmlComment newChild2 = xmlDocument.CreateComment(this.PNComment解析标记);
@@ -315,8 +315,8 @@ namespace 网关
 					// loop above, which is the same field plus the port number.
 					xmlElement67.SetAttribute("ID", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_DeviceAccessPointItem_UseableModules_ModuleItemRef_ModuleItemTarget_Com + j.ToString());
 					// This is string concatenation, not arithmetic. For port 4 the digit "4" is
-					// appended to the text of the _1 field.
-					xmlElement67.SetAttribute("ModuleIdentNumber", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleIdentNumber_1 + j.ToString());
+					// appended to the text of the _Com field.
+					xmlElement67.SetAttribute("ModuleIdentNumber", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_ModuleIdentNumber_Com + j.ToString());
 					XmlElement xmlElement68 = xmlDocument.CreateElement(string.Empty, "ModuleInfo", string.Empty);
 					xmlElement67.AppendChild(xmlElement68);
 					XmlElement xmlElement69 = xmlDocument.CreateElement(string.Empty, "Name", string.Empty);
@@ -404,8 +404,8 @@ namespace 网关
 			xmlElement18.AppendChild(xmlElement87);
 			XmlElement xmlElement88 = xmlDocument.CreateElement(string.Empty, "GraphicItem", string.Empty);
 			xmlElement87.AppendChild(xmlElement88);
-			xmlElement88.SetAttribute("ID", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_GraphicsListt_GraphicItem_ID);
-			xmlElement88.SetAttribute("GraphicFile", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_GraphicsListt_GraphicItem_GraphicFile);
+			xmlElement88.SetAttribute("ID", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_GraphicsList_GraphicItem_ID);
+			xmlElement88.SetAttribute("GraphicFile", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_GraphicsList_GraphicItem_GraphicFile);
 			XmlElement xmlElement89 = xmlDocument.CreateElement(string.Empty, "ExternalTextList", string.Empty);
 			xmlElement18.AppendChild(xmlElement89);
 			XmlElement xmlElement90 = xmlDocument.CreateElement(string.Empty, "PrimaryLanguage", string.Empty);
