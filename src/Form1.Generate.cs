@@ -584,9 +584,7 @@ namespace 网关
                     {
                         // Coil count packed 8 per byte, rounded up: 10 coils gives 10/8 = 1 plus 1
                         // for the remainder, so 2 bytes; 16 coils gives exactly 2.
-                        uint num1 = 个数 / 8;
-                        int num2 = (个数 % 8) == 0 ? 0 : 1;
-                        write_byte_length += Convert.ToUInt32(num1 + num2);
+                        write_byte_length += 个数 / 8 + (个数 % 8 == 0 ? 0u : 1u);
                     }
                     else if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_16_Write_Registers)
                     {
@@ -603,15 +601,11 @@ namespace 网关
                     {                        
                         // Read coils and read status (below) use the same round-up-to-bytes rule
                         // as the multi-coil write.
-                        uint num1 = 个数 / 8;
-                        int num2 = (个数 % 8) == 0 ? 0 : 1;
-                        read_byte_length += Convert.ToUInt32(num1 + num2);
+                        read_byte_length += 个数 / 8 + (个数 % 8 == 0 ? 0u : 1u);
                     }
                     else if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_02_Read_Status)
                     {
-                        uint num1 = 个数 / 8;
-                        int num2 = (个数 % 8) == 0 ? 0 : 1;
-                        read_byte_length += Convert.ToUInt32(num1 + num2);
+                        read_byte_length += 个数 / 8 + (个数 % 8 == 0 ? 0u : 1u);
                     }
                     else if (this.EtherCAT网关_COM口命令表.Rows[i].Cells[(int)启用_起始地址_数量_MB指令_COM口._MB指令].Value.ToString() == g_MB指令_03_Read_Hold_Registers)
                     {

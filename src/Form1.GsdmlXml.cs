@@ -22,11 +22,10 @@ namespace 网关
 			XmlDocument xmlDocument = new XmlDocument();
 			// The declared encoding is iso-8859-1. XmlDocument.Save(string) writes the file in the
 			// encoding named by the declaration, so the whole file follows this choice.
-			XmlDeclaration newChild = xmlDocument.CreateXmlDeclaration("1.0", "iso-8859-1", null);
-			// The document is still empty here, so this is null. InsertBefore with a null
-			// reference node appends, which puts the declaration as the first node.
-			XmlElement documentElement = xmlDocument.DocumentElement;
-			xmlDocument.InsertBefore(newChild, documentElement);
+			XmlDeclaration xmlDeclaration = xmlDocument.CreateXmlDeclaration("1.0", "iso-8859-1", null);
+			// The document is still empty here, so DocumentElement is null. InsertBefore with a
+			// null reference node appends, which puts the declaration as the first node.
+			xmlDocument.InsertBefore(xmlDeclaration, xmlDocument.DocumentElement);
 			// Created with an empty namespace. The default namespace is attached only as a plain
 			// xmlns attribute on the next line.
 			XmlElement xmlElement = xmlDocument.CreateElement(string.Empty, "ISO15745Profile", string.Empty);
@@ -43,8 +42,7 @@ namespace 网关
 			xmlElement.SetAttribute("schemaLocation", xsi命名空间, schemaLocation);
 			// The comment is appended before ProfileHeader, so it is the first child of the root.
 			// Children are written in the order they are appended.
-			XmlComment newChild2 = xmlDocument.CreateComment(this.PNComment解析标记);
-			xmlElement.AppendChild(newChild2);
+			xmlElement.AppendChild(xmlDocument.CreateComment(this.PNComment解析标记));
 			// The root is attached after the declaration was inserted, so the declaration stays
 			// ahead of it.
 			xmlDocument.AppendChild(xmlElement);
@@ -159,7 +157,7 @@ namespace 网关
 			// throws on ToString, so every row needs a value even when the port is unused.
 			for (int i = 1; i < 7; i++)
 			{
-				if (this.EtherCAT网关_COM口参数表.Rows[i - 1].Cells[6].Value.ToString() == this.主从模式[2])
+				if (this.EtherCAT网关_COM口参数表.Rows[i - 1].Cells[(int)判LT_设定_名称_COM口._设定].Value.ToString() == this.主从模式[2])
 				{
 					// Each qualifying port adds its reference after the fixed one, in ascending
 					// port order.
@@ -277,8 +275,7 @@ namespace 网关
 			xmlElement61.SetAttribute("UseAsBits", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Input_DataItem_UseAsBits);
 			// A comment child gives the DataItem content, so it is written with a start and end
 			// tag rather than as a self-closing element.
-			XmlComment newChild3 = xmlDocument.CreateComment("Input");
-			xmlElement61.AppendChild(newChild3);
+			xmlElement61.AppendChild(xmlDocument.CreateComment("Input"));
 			XmlElement xmlElement62 = xmlDocument.CreateElement(string.Empty, "Output", string.Empty);
 			xmlElement59.AppendChild(xmlElement62);
 			XmlElement xmlElement63 = xmlDocument.CreateElement(string.Empty, "DataItem", string.Empty);
@@ -288,8 +285,7 @@ namespace 网关
 			xmlElement63.SetAttribute("TextId", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Output_DataItem_TextId);
 			xmlElement63.SetAttribute("UseAsBits", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Output_DataItem_UseAsBits);
 			// Same as the Input DataItem: the comment keeps the element from being self-closing.
-			XmlComment newChild4 = xmlDocument.CreateComment("Output");
-			xmlElement63.AppendChild(newChild4);
+			xmlElement63.AppendChild(xmlDocument.CreateComment("Output"));
 			XmlElement xmlElement64 = xmlDocument.CreateElement(string.Empty, "ModuleInfo", string.Empty);
 			xmlElement58.AppendChild(xmlElement64);
 			XmlElement xmlElement65 = xmlDocument.CreateElement(string.Empty, "Name", string.Empty);
@@ -303,12 +299,11 @@ namespace 网关
 			// would exist with no reference to it.
 			for (int j = 1; j < 7; j++)
 			{
-				if (this.EtherCAT网关_COM口参数表.Rows[j - 1].Cells[6].Value.ToString() == this.主从模式[2])
+				if (this.EtherCAT网关_COM口参数表.Rows[j - 1].Cells[(int)判LT_设定_名称_COM口._设定].Value.ToString() == this.主从模式[2])
 				{
 					// A comment carrying the port label goes directly before each port's
 					// ModuleItem in ModuleList.
-					XmlComment newChild5 = xmlDocument.CreateComment(this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_Com + j.ToString());
-					xmlElement50.AppendChild(newChild5);
+					xmlElement50.AppendChild(xmlDocument.CreateComment(this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_Com + j.ToString()));
 					XmlElement xmlElement67 = xmlDocument.CreateElement(string.Empty, "ModuleItem", string.Empty);
 					xmlElement50.AppendChild(xmlElement67);
 					// Must equal the ModuleItemTarget written for this port in the UseableModules
@@ -362,8 +357,7 @@ namespace 网关
 					xmlElement77.SetAttribute("UseAsBits", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Input_DataItem_UseAsBits);
 					// The comment keeps the per-port DataItem from being written as a self-closing
 					// element.
-					XmlComment newChild6 = xmlDocument.CreateComment("Input");
-					xmlElement77.AppendChild(newChild6);
+					xmlElement77.AppendChild(xmlDocument.CreateComment("Input"));
 					XmlElement xmlElement78 = xmlDocument.CreateElement(string.Empty, "Output", string.Empty);
 					xmlElement75.AppendChild(xmlElement78);
 					XmlElement xmlElement79 = xmlDocument.CreateElement(string.Empty, "DataItem", string.Empty);
@@ -374,8 +368,7 @@ namespace 网关
 					xmlElement79.SetAttribute("Length", (Convert.ToUInt16(this.EtherCAT网关_COM口参数表.Rows[j - 1].Cells[8].Value) + 4).ToString());
 					xmlElement79.SetAttribute("TextId", "COM" + j.ToString() + this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Output_DataItem_TextId_Com);
 					xmlElement79.SetAttribute("UseAsBits", this.g_ProfileBody_ApplicationProcess_DeviceAccessPointList_ModuleList_ModuleItem_VirtualSubmoduleList_VirtualSubmoduleItem_IOData_Output_DataItem_UseAsBits);
-					XmlComment newChild7 = xmlDocument.CreateComment("Output");
-					xmlElement79.AppendChild(newChild7);
+					xmlElement79.AppendChild(xmlDocument.CreateComment("Output"));
 					XmlElement xmlElement80 = xmlDocument.CreateElement(string.Empty, "ModuleInfo", string.Empty);
 					xmlElement74.AppendChild(xmlElement80);
 					XmlElement xmlElement81 = xmlDocument.CreateElement(string.Empty, "Name", string.Empty);
@@ -422,8 +415,8 @@ namespace 网关
 				XmlElement xmlElement91 = xmlDocument.CreateElement(string.Empty, "Text", string.Empty);
 				xmlElement90.AppendChild(xmlElement91);
 				// Entry order follows the list order. Duplicate ids are written as they appear.
-				xmlElement91.SetAttribute("TextId", this.Text_TextId[(int)num]);
-				xmlElement91.SetAttribute("Value", this.Text_Value[(int)num]);
+				xmlElement91.SetAttribute("TextId", this.Text_TextId[num]);
+				xmlElement91.SetAttribute("Value", this.Text_Value[num]);
 			}
 			// ".xml" is added here, so 文件名 is passed in without an extension. The final path comes
 			// from GetUniqueFileName.
