@@ -62,7 +62,7 @@ namespace 网关
             this.EtherCAT网关_COM口命令表 = new System.Windows.Forms.DataGridView();
             this.序号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.允许 = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.dataGridViewTextBoxColumn15 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.COM口 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.站号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MODBUS_RTU命令 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.寄存器地址 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -366,7 +366,7 @@ namespace 网关
             this.EtherCAT网关_COM口命令表.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.序号,
             this.允许,
-            this.dataGridViewTextBoxColumn15,
+            this.COM口,
             this.站号,
             this.MODBUS_RTU命令,
             this.寄存器地址,
@@ -382,9 +382,9 @@ namespace 网关
             this.允许.HeaderText = "允许";
             this.允许.Items.AddRange(new object[] { "是", "否" });
             this.允许.Name = "允许";
-            this.dataGridViewTextBoxColumn15.HeaderText = "COM口";
-            this.dataGridViewTextBoxColumn15.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6" });
-            this.dataGridViewTextBoxColumn15.Name = "dataGridViewTextBoxColumn15";
+            this.COM口.HeaderText = "COM口";
+            this.COM口.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6" });
+            this.COM口.Name = "COM口";
             this.站号.HeaderText = "站号";
             this.站号.Name = "站号";
             this.MODBUS_RTU命令.HeaderText = "MODBUS_RTU命令";

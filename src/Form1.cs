@@ -136,7 +136,7 @@ namespace 网关
         private DataGridViewTextBoxColumn TCP端口;
         private DataGridViewTextBoxColumn 序号;
         private DataGridViewComboBoxColumn 允许;
-        private DataGridViewComboBoxColumn dataGridViewTextBoxColumn15;
+        private DataGridViewComboBoxColumn COM口;
         private DataGridViewTextBoxColumn 站号;
         private DataGridViewComboBoxColumn MODBUS_RTU命令;
         private DataGridViewTextBoxColumn 寄存器地址;
